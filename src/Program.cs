@@ -15,7 +15,7 @@ namespace DT_171H
             Directory.CreateDirectory(Path.Combine(Application.StartupPath, "RecordData"));
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new RealTimeForm());
+            Application.Run(new MainForm(args));
         }
     }
 }

@@ -105,7 +105,7 @@ namespace DT_171H
                          ItemSortIndex = 1;
                          dataList_download.Clear();
                          resetDownload();
-                         if (dataGridView2.Rows.Count > 1)
+                         if (dataGridView2.Rows.Count > 0)
                          {
                              dataGridView2.Rows.Clear();
                          }
@@ -143,6 +143,7 @@ namespace DT_171H
                     dataList_download.Clear();
                     resetDownload();
                     dataGridView2.Rows.Clear();
+                    isfirstOpen = true;
                     isStopOpen = false;
                     downprocess = new downProcessForm();
                     downprocess.Owner = this;
@@ -1153,6 +1154,7 @@ namespace DT_171H
             try
             {
                 dataGridView1.Rows.Clear();
+                dataList_realtime.Clear();
                 userControl_Chart1.zedGraphControl_chart.GraphPane.CurveList.Clear();
                 userControl_Chart1.zedGraphControl_chart.GraphPane.GraphObjList.Clear();
                 userControl_Chart1.zedGraphControl_chart.AxisChange();
