@@ -95,9 +95,10 @@ namespace DT_171H
                 }
                 else
                 { 
-                    using (FileStream fs = new FileStream(file_name, FileMode.Open))
+                    using (FileStream fs = new FileStream(file_name, FileMode.Open, FileAccess.Read))
                      {
                          BinaryFormatter formatter2 = new BinaryFormatter();
+                         formatter2.Binder = new ClassSerializeBinder();
                          ClassSerialize cs2 = formatter2.Deserialize(fs) as ClassSerialize;
                          fs.Close();
 
@@ -132,9 +133,10 @@ namespace DT_171H
         {
             try
             {
-                using (FileStream fs = new FileStream(meterFile, FileMode.Open))
+                using (FileStream fs = new FileStream(meterFile, FileMode.Open, FileAccess.Read))
                 {
                     BinaryFormatter formatter2 = new BinaryFormatter();
+                    formatter2.Binder = new ClassSerializeBinder();
                     ClassSerialize cs2 = formatter2.Deserialize(fs) as ClassSerialize;
                     fs.Close();
 
@@ -821,7 +823,7 @@ namespace DT_171H
             {
                 tempList2.Add(x, y);
             }            
-            if ((tempList2.Count ^ 100) != 0)
+            if ((tempList2.Count % 100) != 0)
             {
                 return;
             }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using DT_171H;
@@ -74,6 +75,19 @@ namespace Datalogger.Tests
         }
     }
 
+    /// <summary>A serializable class that is not a record; it notes when a file builds it.</summary>
+    [Serializable]
+    public class NotARecord
+    {
+        public static bool Built;
+
+        [OnDeserialized]
+        void OnDeserialized(StreamingContext context)
+        {
+            Built = true;
+        }
+    }
+
     public class DialogTests
     {
         static string NewPath(string name)
@@ -128,14 +142,21 @@ namespace Datalogger.Tests
             string imtr = RealTimeFormTests.WriteImtr("opened.IMTR", new[] { "ssd" }, new[] { "1", "-3.2", "12/01/2026 08:00:00" });
             string other = NewPath("not-a-record.txt");
             File.WriteAllText(other, "1,-3.2,12/01/2026 08:00:00");
+            string otherType = NewPath("other-type.IMTR");
+            using (FileStream fs = new FileStream(otherType, FileMode.Create))
+            {
+                new BinaryFormatter().Serialize(fs, new NotARecord());
+            }
             using (var main = new MainForm(new string[0]))
             {
                 main.Show();
                 RealTimeForm form = main.realTimeForm;
-                using (var answers = new DialogAnswers(new[] { "Open", other, "1" }, new[] { "OK" }, new[] { "Open", imtr, "0" }, new[] { "Open", imtr, "0" }))
+                using (var answers = new DialogAnswers(new[] { "Open", other, "1" }, new[] { "OK" }, new[] { "Open", otherType, "0" }, new[] { "OK" }, new[] { "Open", imtr, "0" }, new[] { "Open", imtr, "0" }))
                 {
                     main.toolStripButton_open.PerformClick();
                     Assert.Equal(0, form.dataGridView2.Rows.Count);
+                    main.toolStripButton_open.PerformClick();
+                    Assert.False(NotARecord.Built);
                     main.toolStripButton_open.PerformClick();
                     main.toolStripButton_open.PerformClick();
                     Assert.Equal(0, answers.Unanswered);
