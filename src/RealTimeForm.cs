@@ -164,7 +164,6 @@ namespace DT_171H
         }
         void OpenData(object value)
         {
-            MethodInvoker mi = null;
             List<string[]> mylist = value as List<string[]>;
             for (int i = 0; i < mylist.Count; i++)
             {
@@ -177,7 +176,7 @@ namespace DT_171H
                 if (dataGridView2.InvokeRequired)
                 {
                     dataGridView2.Invoke
-                        (mi = delegate
+                        ((MethodInvoker)delegate
                         {
                             showDataThread(mylist[i]);
                         }   
@@ -194,13 +193,12 @@ namespace DT_171H
         }
         void showUIProcess_open(object inum)
         {
-            MethodInvoker mi = null;
             int iNum = (int)inum;
             try
             {
                 if (downprocess.InvokeRequired)
                 {
-                    downprocess.Invoke(mi = delegate
+                    downprocess.Invoke((MethodInvoker)delegate
                     {
                          downprocess.processValue = iNum;
                         if (iNum == downprocess.progressBar1.Maximum - 1)
@@ -496,11 +494,8 @@ namespace DT_171H
         {            
             if (isDownload)
             {
-                bool Monitortemp = false;
-                try
+                lock (lockRect1)
                 {
-                    Monitor.Enter(lockRect1, ref Monitortemp);
-
                     //是否第一次
                     if (isfirstDownload)
                     {
@@ -527,10 +522,6 @@ namespace DT_171H
                     { ; }
                    
                     dataList_download.Add(value);
-                }
-                finally
-                {
-                    if (Monitortemp) Monitor.Exit(lockRect1);
                 }
             }
             else
@@ -722,15 +713,13 @@ namespace DT_171H
             double y = double.Parse(temp);
             tempList1.Add(x, y);
             {
-                MethodInvoker f1 = null;
-                MethodInvoker f2 = null;
                 try
                 {
                     if (userChart.InvokeRequired)
                     {
                         userChart.BeginInvoke
                             (
-                            f1 = delegate
+                            (MethodInvoker)delegate
                             {
                                 userChart.zedGraphControl_chart.GraphPane.XAxis.Title.Text = "Time";
                             }
@@ -749,7 +738,7 @@ namespace DT_171H
                     {
                         userChart.BeginInvoke
                             (
-                            f2 = delegate
+                            (MethodInvoker)delegate
                             {
                                 userChart.zedGraphControl_chart.AxisChange();
                                 userChart.zedGraphControl_chart.Refresh();
@@ -774,15 +763,13 @@ namespace DT_171H
         private void UpdateGraph2(Chart.UserControl_Chart userChart, string temp, string datetime)
         {
             double x;
-            MethodInvoker f1 = null;
-            MethodInvoker f2 = null;
             try
             {
                 if (userChart.InvokeRequired)
                 {
                     userChart.BeginInvoke
                         (
-                        f1 = delegate
+                        (MethodInvoker)delegate
                         {
                             userChart.zedGraphControl_chart.GraphPane.XAxis.Title.Text = "Time";
                         }
@@ -834,7 +821,7 @@ namespace DT_171H
                     {
                         userChart.BeginInvoke
                             (
-                            f2 = delegate
+                            (MethodInvoker)delegate
                             {
                                 userChart.zedGraphControl_chart.AxisChange();
                                 userChart.zedGraphControl_chart.Refresh();
@@ -853,7 +840,6 @@ namespace DT_171H
         }
         public void UpdateGraphUI2()
         {
-            MethodInvoker f = null;
             try
             {
                 if (userControl_Chart2.IsHandleCreated)
@@ -861,7 +847,7 @@ namespace DT_171H
                     {
                         userControl_Chart2.BeginInvoke
                             (
-                            f = delegate
+                            (MethodInvoker)delegate
                             {
                                 userControl_Chart2.zedGraphControl_chart.GraphPane.YAxis.Scale.MaxAuto = true;
                                 userControl_Chart2.zedGraphControl_chart.GraphPane.YAxis.Scale.MinAuto = true;
@@ -890,13 +876,11 @@ namespace DT_171H
         /// <param name="userChart"></param>
         private void graph1(Chart.UserControl_Chart userChart, float start_temp, double time)
         {            
-            MethodInvoker f1 = null;
-            MethodInvoker f2 = null;
             if (userChart.InvokeRequired)
             {
                 userChart.BeginInvoke
                     (
-                    f1 = delegate
+                    (MethodInvoker)delegate
                     {
                         graph1_method1(userChart);
                     }
@@ -910,7 +894,7 @@ namespace DT_171H
             {
                 userChart.BeginInvoke
                     (
-                    f2 = delegate
+                    (MethodInvoker)delegate
                     {
                         graph_method2(userChart);
                     }
@@ -965,13 +949,11 @@ namespace DT_171H
         private void graph2(Chart.UserControl_Chart userChart, double start_temp, string time)
         {
             double x;
-            MethodInvoker c2_m1 = null;
-            MethodInvoker c2_m2 = null;
             if (userChart.InvokeRequired)
             {
                 userChart.BeginInvoke
                     (
-                    c2_m1 = delegate
+                    (MethodInvoker)delegate
                     {
                         graph2_method1(userChart);
                     }
@@ -1004,7 +986,7 @@ namespace DT_171H
             {
                 userChart.BeginInvoke
                     (
-                    c2_m2 = delegate
+                    (MethodInvoker)delegate
                     {
                         graph2_method2(userChart);
                     }
