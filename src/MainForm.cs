@@ -89,7 +89,7 @@ namespace DT_171H
                     {
                         throw new IOException("The meter sent a wrong record.");
                     }
-                    float temp = (short)dt171protocal.getRealDataTemp(b[5], b[6]) / 10f;
+                    float temp = dt171protocal.getRealDataTemp(b[5], b[6]) / 10f;
                     if (Settings.Default.temp_sort == 0)
                     {
                         temp = temp * 1.8f + 32f;

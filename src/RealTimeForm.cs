@@ -85,8 +85,6 @@ namespace DT_171H
             dlg.Filter = "Meter Files(*.IMTR) | *.IMTR|ALL Files(*.*) | *.*";
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                string fileinfo = Path.GetFileName(dlg.FileName);
-                string RealPath = Path.GetDirectoryName(dlg.FileName);
                 string file_name = dlg.FileName;
                 if (!File.Exists(file_name))
                 {
@@ -188,7 +186,7 @@ namespace DT_171H
                 }
                 int iNum = i;
                 Thread thread = new Thread(new ParameterizedThreadStart(showUIProcess_open)) { IsBackground = true };
-                thread.Start((Object)iNum);
+                thread.Start(iNum);
             }
         }
         void showUIProcess_open(object inum)
@@ -328,7 +326,7 @@ namespace DT_171H
                             }
 
                             string strvalue = dataGridView.Rows[j].Cells[k].Value.ToString().Trim();
-                            str += (strvalue).Replace(",", "，"); ;
+                            str += strvalue.Replace(",", "，");
                         }
                         str.Remove(str.Length - 1);
                         sw.WriteLine(str);
@@ -561,7 +559,7 @@ namespace DT_171H
         private void showGraphThread(Object svalue)
         {
             string[] value = (string[])svalue;
-            string logType = (string)value[0];
+            string logType = value[0];
             if (logType == "hsd")
             {
                 showDataState = 0;
@@ -929,8 +927,7 @@ namespace DT_171H
             //X和Y
             userChart.zedGraphControl_chart.GraphPane.XAxis.Title.Text = "Time (s)";
 
-            int fr_C = DT_170C.Properties.Settings.Default.temp_sort;
-            if (fr_C == 0)
+            if (Settings.Default.temp_sort == 0)
             {
                 userChart.zedGraphControl_chart.GraphPane.YAxis.Title.Text = "Temperature (°F)";
             }
@@ -1054,9 +1051,7 @@ namespace DT_171H
 
             if (isfirstOpen)
             {
-                int temp_state = showDataState;
-
-                if (temp_state == 0)
+                if (showDataState == 0)
                 {
                     userChart.zedGraphControl_chart.GraphPane.YAxis.Title.Text = "Temperature (°F)";
                     this.dataGridView2.Columns["Column2"].HeaderText = "Temp(°F)";
@@ -1070,8 +1065,7 @@ namespace DT_171H
             }
             if (isfirstDownload)
             {
-                int fr_C1 = DT_170C.Properties.Settings.Default.temp_sort;
-                if (fr_C1 == 0)
+                if (Settings.Default.temp_sort == 0)
                 {
                     userChart.zedGraphControl_chart.GraphPane.YAxis.Title.Text = "Temperature (°F)";
                     this.dataGridView2.Columns["Column2"].HeaderText = "Temp(°F)";
